@@ -32,13 +32,13 @@ public class LeaderBoardManager : MonoBehaviour {
 
 		//	Nivel Casual
 		LeaderBoard leaderBoardCasual = new LeaderBoard("Casual", 
-			"LEADERBOARD_ID_CASUAL");
+			GPGSIds.leaderboard_casual);
 		//	Nivel Normal
 		LeaderBoard leaderBoardNormal = new LeaderBoard("Normal", 
-			"LEADERBOARD_ID_NORMAL");
+			GPGSIds.leaderboard_normal);
 		//	Nivel Veterano
 		LeaderBoard leaderBoardHarcode = new LeaderBoard("Veterano", 
-			"LEADERBOARD_ID_VETERANO");
+			GPGSIds.leaderboard_veteran);
 
 		//*****************************************	Inicializa o GooglePlayGamesd
 
