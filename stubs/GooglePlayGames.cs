@@ -3,7 +3,6 @@
 // jogador; os placares guardam a melhor pontuação de cada um, na memoria, durante uma execução.
 using System;
 using System.Collections.Generic;
-using GooglePlayGames.BasicApi;
 using UnityEngine;
 using UnityEngine.SocialPlatforms;
 

@@ -77,8 +77,8 @@ namespace UnityEngine
 		//	Chama uma mensagem da Unity (Awake, Start, Update, ...) se o componente vivo a tem
 		internal static bool Chamar(Component c, string metodo)
 		{
-			MethodInfo m = c.GetType().GetMethod(metodo, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
-			if (!c || !(c is MonoBehaviour) || m == null)
+			MethodInfo m = c is MonoBehaviour && c ? c.GetType().GetMethod(metodo, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) : null;
+			if (m == null)
 				return false;
 			m.Invoke(c, BindingFlags.DoNotWrapExceptions, null, null, null);
 			return true;
