@@ -137,6 +137,8 @@ public class LeaderBoardManager : MonoBehaviour {
 				Social.localUser.Authenticate((bool success) => {
 				Debug.Log("Login: " + success);
 					if (success) {
+						emailLogado = PlayGamesPlatform.Instance.GetUserEmail();
+						jogadorConectado = true;
 						PlayGamesPlatform.Instance.ShowLeaderboardUI(leaderBoardId);
 					}
 				});
@@ -168,6 +170,7 @@ public class LeaderBoardManager : MonoBehaviour {
 				if (success) {
 					//	Fecha o painel de alerta
 					GameObject.Find("Main Camera").GetComponent<MenuController>().FecharPainelAlerta();
+					emailLogado = PlayGamesPlatform.Instance.GetUserEmail();
 					jogadorConectado = true;
 					//	verifica se o player já logou na plataforma
 					if(PlayerManager._instance.playerAtual.LogarPlataforma == false) {

@@ -171,6 +171,9 @@ public class RankingTestes : Partida
 		Assert.Equal(0, alerta.alpha);
 		Assert.Contains("placar " + GPGSIds.leaderboard_normal + ": 40", Saida());
 		Assert.True(Salvo().LogarPlataforma);
+		LeaderBoardManager.PostScore(GPGSIds.leaderboard_normal, 50);
+		Fazer("send Main Camera MostrarRankingOnline");
+		Assert.Contains("placar " + GPGSIds.leaderboard_normal + ": 50", Saida());
 		Reiniciar();
 		Assert.Equal("jogador@exemplo.com", LeaderBoardManager.emailLogado);
 	}
