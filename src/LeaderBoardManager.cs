@@ -37,7 +37,7 @@ public class LeaderBoardManager : MonoBehaviour {
 		LeaderBoard leaderBoardNormal = new LeaderBoard("Normal", 
 			GPGSIds.leaderboard_normal);
 		//	Nivel Veterano
-		LeaderBoard leaderBoardHarcode = new LeaderBoard("Veterano", 
+		LeaderBoard leaderBoardVeterano = new LeaderBoard("Veterano", 
 			GPGSIds.leaderboard_veteran);
 
 		//*****************************************	Inicializa o GooglePlayGamesd
